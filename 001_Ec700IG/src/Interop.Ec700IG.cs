@@ -343,4 +343,22 @@ namespace Ec700IG
         [MethodImpl(MethodImplOptions.InternalCall)]
         string CheckDB([In()] [MarshalAs(UnmanagedType.BStr)] string vstrFolder);
     }
+    
+    /// <summary>
+    /// The control's event interface; its own Guid is not in these files, so this one is generated.
+    /// </summary>
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [Guid("467C27C0-2502-4BFB-9C68-98F4BDD91DBB")]
+    public interface __uecIG
+    {
+        
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void NodeClick([In()] [Out()] ref int level);
+        
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Help();
+    }
 }
