@@ -17,7 +17,7 @@ namespace AxEc700IG
     [DefaultEvent("NodeClick")]
     public class AxuecIG : AxHost
 	{
-		private Ec700IG.uecIG___v1 ocx = null;
+		private Ec700IG._uecIG ocx = null;
 		private AxuecIGEventMulticaster eventMulticaster = null;
 		private ConnectionPointCookie cookie = null;
 		private __uecIG_NodeClickEventHandler __uecIG_NodeClickEventHandler1 = null;
@@ -335,7 +335,7 @@ namespace AxEc700IG
 			{
 				// If the cast fails, ocx stays null and every property and method then throws
 				// InvalidActiveXStateException instead of calling the control.
-				ocx = (Ec700IG.uecIG___v1)GetOcx();
+				ocx = (Ec700IG._uecIG)GetOcx();
 
 			}
 			catch(Exception)

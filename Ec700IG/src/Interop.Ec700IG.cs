@@ -13,7 +13,7 @@ namespace Ec700IG
     [ComImport]
     [TypeLibType(((short)(16)))]
     [Guid("2D2E4FBC-0DD6-4E76-9C2D-5699F4868BD1")]
-    public interface uecIG___v1
+    public interface _uecIG
     {
         
         /// <summary>
@@ -190,7 +190,7 @@ namespace Ec700IG
     }
     
     /// <summary>
-    /// This has the same members and DispIds as uecIG___v1 under a different Guid. A cast asks the
+    /// This has the same members and DispIds as _uecIG under a different Guid. A cast asks the
     /// object for this Guid, so a change to one declaration is not carried over to the other.
     /// </summary>
     [ComImport]
