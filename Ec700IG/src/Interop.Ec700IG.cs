@@ -7,11 +7,11 @@ namespace Ec700IG
     /// <summary>
     /// No InterfaceType is given, so the runtime treats this as a dual interface and binds calls by
     /// vtable slot. Members must stay in the component's order, with each property accessor taking
-    /// its own slot, or calls land on the wrong entry. TypeLibType 16 only marks the interface
+    /// its own slot, or calls land on the wrong entry. FHidden only marks the interface
     /// hidden in the type library.
     /// </summary>
     [ComImport]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [Guid("2D2E4FBC-0DD6-4E76-9C2D-5699F4868BD1")]
     public interface _uecIG
     {
@@ -194,7 +194,7 @@ namespace Ec700IG
     /// object for this Guid, so a change to one declaration is not carried over to the other.
     /// </summary>
     [ComImport]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [Guid("A25B004F-01E2-4D94-81BF-20F5C8B5B759")]
     public interface uecIG___v2
     {
