@@ -234,16 +234,14 @@ namespace AxEc700IG
 			if(ocx == null)
 				throw new AxHost.InvalidActiveXStateException("FloorsCreate", AxHost.ActiveXInvokeKind.MethodInvoke);
 			// The control's bool result is returned unchanged.
-			bool RetVal = ocx.FloorsCreate(vlngLowerFloor, vlngFloors);
-			return RetVal;
+			return ocx.FloorsCreate(vlngLowerFloor, vlngFloors);
 		}
 
 		public virtual bool FloorsRenum(int vlngLowerFloor)
 		{
 			if(ocx == null)
 				throw new AxHost.InvalidActiveXStateException("FloorsRenum", AxHost.ActiveXInvokeKind.MethodInvoke);
-			bool RetVal = ocx.FloorsRenum(vlngLowerFloor);
-			return RetVal;
+			return ocx.FloorsRenum(vlngLowerFloor);
 		}
 
 		/// <summary>
@@ -265,16 +263,14 @@ namespace AxEc700IG
 		{
 			if(ocx == null)
 				throw new AxHost.InvalidActiveXStateException("ElemUsed", AxHost.ActiveXInvokeKind.MethodInvoke);
-			bool RetVal = ocx.ElemUsed(vstrIdElem, ref rstrMsg);
-			return RetVal;
+			return ocx.ElemUsed(vstrIdElem, ref rstrMsg);
 		}
 
 		public virtual bool ElemErase(String vstrIdElem, ref String rstrMsg)
 		{
 			if(ocx == null)
 				throw new AxHost.InvalidActiveXStateException("ElemErase", AxHost.ActiveXInvokeKind.MethodInvoke);
-			bool RetVal = ocx.ElemErase(vstrIdElem, ref rstrMsg);
-			return RetVal;
+			return ocx.ElemErase(vstrIdElem, ref rstrMsg);
 		}
 
 		/// <summary>
@@ -286,8 +282,7 @@ namespace AxEc700IG
 		{
 			if(ocx == null)
 				throw new AxHost.InvalidActiveXStateException("ElemChange", AxHost.ActiveXInvokeKind.MethodInvoke);
-			bool RetVal = ocx.ElemChange(vstrTipoElem, vstrIdBefore, vstrIdAfter, ref rstrMsg);
-			return RetVal;
+			return ocx.ElemChange(vstrTipoElem, vstrIdBefore, vstrIdAfter, ref rstrMsg);
 		}
 
 		/// <summary>
@@ -297,8 +292,7 @@ namespace AxEc700IG
 		{
 			if(ocx == null)
 				throw new AxHost.InvalidActiveXStateException("CheckDB", AxHost.ActiveXInvokeKind.MethodInvoke);
-			String RetVal = ocx.CheckDB(vstrFolder);
-			return RetVal;
+			return ocx.CheckDB(vstrFolder);
 		}
 
 		protected override void CreateSink()
