@@ -20,8 +20,8 @@ namespace AxEc700IG
 		private Ec700IG._uecIG ocx = null;
 		private AxuecIGEventMulticaster eventMulticaster = null;
 		private ConnectionPointCookie cookie = null;
-		private __uecIG_NodeClickEventHandler __uecIG_NodeClickEventHandler1 = null;
-		private EventHandler EventHandler1 = null;
+		private __uecIG_NodeClickEventHandler nodeClickHandler = null;
+		private EventHandler helpHandler = null;
 		
 		/// <summary>
 		/// This GUID must match the ClsidAttribute above, or the host creates a different control.
@@ -154,14 +154,14 @@ namespace AxEc700IG
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				__uecIG_NodeClickEventHandler1 =
-					(__uecIG_NodeClickEventHandler)System.Delegate.Combine(__uecIG_NodeClickEventHandler1, value); 
+				nodeClickHandler =
+					(__uecIG_NodeClickEventHandler)System.Delegate.Combine(nodeClickHandler, value); 
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				__uecIG_NodeClickEventHandler1 =
-					(__uecIG_NodeClickEventHandler)System.Delegate.Remove(__uecIG_NodeClickEventHandler1, value); 
+				nodeClickHandler =
+					(__uecIG_NodeClickEventHandler)System.Delegate.Remove(nodeClickHandler, value); 
 			}
 		}
 		public event System.EventHandler Help
@@ -169,14 +169,14 @@ namespace AxEc700IG
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				EventHandler1 =
-					(EventHandler)System.Delegate.Combine(EventHandler1, value); 
+				helpHandler =
+					(EventHandler)System.Delegate.Combine(helpHandler, value); 
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				EventHandler1 =
-					(EventHandler)System.Delegate.Remove(EventHandler1, value); 
+				helpHandler =
+					(EventHandler)System.Delegate.Remove(helpHandler, value); 
 			}
 		}
 
@@ -344,16 +344,16 @@ namespace AxEc700IG
 		internal void RaiseOnNodeClick(object sender, __uecIG_NodeClickEvent e)
 		{
 			// The field is null when nobody has subscribed. Raising the event then does nothing.
-			if (__uecIG_NodeClickEventHandler1 != null)
+			if (nodeClickHandler != null)
 			{
-				__uecIG_NodeClickEventHandler1(sender, e);
+				nodeClickHandler(sender, e);
 			}
 		}
 		internal void RaiseOnHelp(object sender, System.EventArgs e)
 		{
-			if (EventHandler1 != null)
+			if (helpHandler != null)
 			{
-				EventHandler1(sender, e);
+				helpHandler(sender, e);
 			}
 		}
 	}
